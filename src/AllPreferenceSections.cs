@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace VALRELIO.Services.Preference
+{
+    public class AllPreferenceSections : IAllPreferenceSections
+    {
+        public List<PreferenceSection> List { get; set; }
+    }
+}
